@@ -406,8 +406,7 @@ namespace Bradadex.PiXpert
                 string path;
                 if (_preserveFileNameCheckBox.Checked)
                 {
-                    path = string.Format(
-                        "{0}\\{1}", dest, Path.GetFileName(item.SourcePath));
+                    path = Path.Combine(dest, Path.GetFileName(item.SourcePath));
                     // With preserved names the file keeps its source extension, so it is saved in
                     // the format detected from that extension.
                     format = item.SourceFormat;
@@ -417,13 +416,12 @@ namespace Bradadex.PiXpert
                     // Example: prefix "sm_", source "cat.png", suffix "_1" and extension "jpg"
                     // give "sm_cat_1.jpg" in dest. Extension has its dots removed, so this format
                     // supplies the only dot.
-                    path = string.Format(
-                        "{0}\\{1}{2}{3}.{4}",
-                        dest,
+                    path = Path.Combine(dest, string.Format(
+                        "{0}{1}{2}.{3}",
                         _prefixTextBox.Text,
                         Path.GetFileNameWithoutExtension(item.SourcePath),
                         _suffixTextBox.Text,
-                        Extension);
+                        Extension));
                     format = SelectedFormat;
                 }
                 // Writing onto the source would overwrite the original, so such an item is skipped

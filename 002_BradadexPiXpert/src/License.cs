@@ -70,11 +70,11 @@ namespace Bradadex.PiXpert
 
 		public static bool Validate()
 		{
-			// A result other than Valid clears any earlier validation, so calling this again can
+			// A result other than Success clears any earlier validation, so calling this again can
 			// revoke the licence.
 			LicenseAdminResult res = LicenseAdmin.ValidateLicenseKey(typeof(Program).GUID, out _licenseKey);
 
-			if (res == LicenseAdminResult.Valid)
+			if (res == LicenseAdminResult.Success)
 				_validated = true;
 			else
 				_validated = false;

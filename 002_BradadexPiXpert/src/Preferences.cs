@@ -280,5 +280,24 @@ namespace Bradadex.PiXpert
         #endregion
     }
 
-    
+    /// <summary>
+    /// The mode the main window shows at start.
+    /// </summary>
+    public enum View
+    {
+        StandardMode,
+        BatchMode
+    }
+
+    /// <summary>
+    /// The format batch mode saves in by default; stored by name in Preferences.xml.
+    /// </summary>
+    public enum PreferencesImageFormat
+    {
+        Bmp,
+        Gif,
+        Jpeg,
+        Png,
+        Tiff
+    }
 }
