@@ -1,0 +1,107 @@
+using System.Drawing;
+using System.Linq;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using static Bradadex.PiXpert.Tests.TestSupport;
+
+namespace Bradadex.PiXpert.Tests
+{
+    public class BatchModeTests
+    {
+        private static void SetBatchPreferences(string output, bool useScale, bool preserveFileName)
+        {
+            Preferences.DefaultOutputDirectory = output;
+            Preferences.BatchMode.UseScaleByDefault = useScale;
+            Preferences.BatchMode.PreserveFileNameByDefault = preserveFileName;
+            Preferences.BatchMode.DefaultMaxWidth = 150;
+            Preferences.BatchMode.DefaultMaxHeight = 100;
+            Preferences.BatchMode.DefaultScale = 25;
+            Preferences.BatchMode.DefaultPrefix = "sm_";
+            Preferences.BatchMode.DefaultSuffix = "_1";
+            Preferences.BatchMode.DefaultImageFormat = PreferencesImageFormat.Png;
+            Preferences.BatchMode.DefaultExtension = "png";
+            Preferences.BatchMode.ClearListAfterBatchOperation = true;
+        }
+
+        [Fact]
+        public void AddedFilesAreWrittenIntoTheOutputFolderNamedAndSizedByTheMaxBounds()
+        {
+            string folder = NewFolder();
+            string cat = Image(folder, "cat.jpg", 400, 200, Color.Red, Color.Blue, ImageFormat.Jpeg);
+            string dog = Image(folder, "dog.bmp", 100, 300, Color.Red, Color.Blue, ImageFormat.Bmp);
+            string output = Path.Combine(folder, "out");
+            Directory.CreateDirectory(output);
+            SetBatchPreferences(output, false, false);
+
+            using (Form host = new Form())
+            {
+                BatchModeUserControl control = ShowBatchMode(host);
+                AddFiles(control, cat, dog);
+                Click(control, "CreateButtonClick");
+
+                Assert.Empty(Field<ListBox>(control, "_fileListListBox").Items);
+            }
+
+            Assert.Equal(new[] { "sm_cat_1.png", "sm_dog_1.png" },
+                Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(n => n));
+            using (Image catOut = System.Drawing.Image.FromFile(Path.Combine(output, "sm_cat_1.png")))
+            using (Image dogOut = System.Drawing.Image.FromFile(Path.Combine(output, "sm_dog_1.png")))
+            {
+                Assert.Equal(new Size(150, 75), catOut.Size);
+                Assert.Equal(new Size(33, 100), dogOut.Size);
+                Assert.Equal(ImageFormat.Png.Guid, catOut.RawFormat.Guid);
+            }
+        }
+
+        [Fact]
+        public void ScaleModeWithPreservedNamesKeepsEachSourceNameAndFormat()
+        {
+            string folder = NewFolder();
+            string cat = Image(folder, "cat.bmp", 400, 200, Color.Red, Color.Blue, ImageFormat.Bmp);
+            string output = Path.Combine(folder, "out");
+            Directory.CreateDirectory(output);
+            SetBatchPreferences(output, true, true);
+
+            using (Form host = new Form())
+            {
+                AddFiles(ShowBatchMode(host), cat);
+                Click(host.Controls[0], "CreateButtonClick");
+            }
+
+            using (Image catOut = System.Drawing.Image.FromFile(Path.Combine(output, "cat.bmp")))
+            {
+                Assert.Equal(new Size(100, 50), catOut.Size);
+                Assert.Equal(ImageFormat.Bmp.Guid, catOut.RawFormat.Guid);
+            }
+        }
+
+        [Fact]
+        public void TurnedItemFitsTheBoundsAfterTurning()
+        {
+            string folder = NewFolder();
+            string cat = Image(folder, "cat.png", 400, 200, Color.Red, Color.Blue, ImageFormat.Png);
+            string output = Path.Combine(folder, "out");
+            Directory.CreateDirectory(output);
+            SetBatchPreferences(output, false, false);
+
+            using (Form host = new Form())
+            {
+                BatchModeUserControl control = ShowBatchMode(host);
+                AddFiles(control, cat);
+                Field<ListBox>(control, "_fileListListBox").SelectedIndex = 0;
+                Click(control, "RotateRightButtonClick");
+                Click(control, "CreateButtonClick");
+            }
+
+            using (Bitmap catOut = new Bitmap(Path.Combine(output, "sm_cat_1.png")))
+            {
+                // 400x200 turned is 200x400; within 150x100 that is 50x100.
+                Assert.Equal(new Size(50, 100), catOut.Size);
+                Assert.True(IsRed(catOut.GetPixel(25, 30)));
+                Assert.True(IsBlue(catOut.GetPixel(25, 70)));
+            }
+        }
+    }
+}

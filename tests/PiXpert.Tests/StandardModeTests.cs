@@ -1,0 +1,66 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+using Xunit;
+using static Bradadex.PiXpert.Tests.TestSupport;
+
+namespace Bradadex.PiXpert.Tests
+{
+    public class StandardModeTests
+    {
+        private static StandardModeUserControl LoadStandardMode(string path)
+        {
+            StandardModeUserControl control = new StandardModeUserControl();
+            Field<TextBox>(control, "_sourceTextBox").Text = path;
+            return control;
+        }
+
+        [Fact]
+        public void ImageTypedAsSourceIsPreviewedAtTheDefaultScaleAndTurnedRight()
+        {
+            Preferences.StandardMode.UsePercentageByDefault = true;
+            Preferences.StandardMode.DefaultPercentage = 50;
+            string path = Image(NewFolder(), "halves.png", 200, 100, Color.Red, Color.Blue, ImageFormat.Png);
+
+            StandardModeUserControl control = LoadStandardMode(path);
+            Click(Field<ImageSettingsEditor>(control, "_imageSettingsEditor"), "RotateRightButtonClick");
+
+            Bitmap preview = Field<ImagePreviewUserControl>(control, "_imagePreviewUserControl").PreviewImage;
+            Assert.Equal(new Size(50, 100), preview.Size);
+            // A quarter turn right brings the left (red) half to the top.
+            Assert.True(IsRed(preview.GetPixel(25, 30)));
+            Assert.True(IsBlue(preview.GetPixel(25, 70)));
+            Assert.True(Field<Button>(control, "_saveButton").Enabled);
+        }
+
+        [Fact]
+        public void DimensionsModeSizesFromTheDefaultWidthKeepingTheAspectRatio()
+        {
+            Preferences.StandardMode.UsePercentageByDefault = false;
+            Preferences.StandardMode.DefaultWidth = 80;
+            Preferences.StandardMode.DefaultHeight = 80;
+            Preferences.StandardMode.PreserveAspectRatio = true;
+            string path = Image(NewFolder(), "wide.png", 200, 100, Color.Red, Color.Blue, ImageFormat.Png);
+
+            StandardModeUserControl control = LoadStandardMode(path);
+
+            Bitmap preview = Field<ImagePreviewUserControl>(control, "_imagePreviewUserControl").PreviewImage;
+            Assert.Equal(new Size(80, 40), preview.Size);
+            Assert.True(IsRed(preview.GetPixel(10, 20)));
+            Assert.True(IsBlue(preview.GetPixel(70, 20)));
+        }
+
+        [Fact]
+        public void PathThatIsNoFileClearsThePreviewAndDisablesSave()
+        {
+            string path = Image(NewFolder(), "gone.png", 20, 20, Color.Red, Color.Blue, ImageFormat.Png);
+            StandardModeUserControl control = LoadStandardMode(path);
+
+            Field<TextBox>(control, "_sourceTextBox").Text = path + ".missing";
+
+            Assert.Null(Field<ImagePreviewUserControl>(control, "_imagePreviewUserControl").PreviewImage);
+            Assert.False(Field<Button>(control, "_saveButton").Enabled);
+            Assert.False(Field<ImageSettingsEditor>(control, "_imageSettingsEditor").Enabled);
+        }
+    }
+}
