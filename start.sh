@@ -1,8 +1,15 @@
 #!/usr/bin/env bash
-# Builds PiXpert and starts it under Mono on the X display named by DISPLAY.
+# Builds PiXpert and starts it under Mono on the X display named by DISPLAY, with the licence
+# server stand-in listening where its App.config points activation; the stand-in stops with it.
 set -eu
 cd "$(dirname "$0")"
 : "${DISPLAY:?set DISPLAY to the X display PiXpert should open on}"
 
 dotnet build 002_BradadexPiXpert/src/PiXpert.csproj
+dotnet build stubs/LicenseServer/LicenseServer.csproj
+
+port=$(sed -n 's|.*<value>http://localhost:\([0-9]*\)/.*|\1|p' 002_BradadexPiXpert/src/App.config)
+mono stubs/LicenseServer/bin/Debug/net48/LicenseServer.exe "$port" &
+trap 'kill $!' EXIT
+
 mono 002_BradadexPiXpert/src/bin/Debug/net48/PiXpert.exe
