@@ -1,7 +1,7 @@
 using System.Drawing;
-using System.Linq;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using static Bradadex.PiXpert.Tests.TestSupport;
@@ -10,8 +10,13 @@ namespace Bradadex.PiXpert.Tests
 {
     public class BatchModeTests
     {
-        private static void SetBatchPreferences(string output, bool useScale, bool preserveFileName)
+        /// <summary>
+        /// Sets the batch defaults and returns the output folder they name, which exists.
+        /// </summary>
+        private static string SetBatchPreferences(string folder, bool useScale, bool preserveFileName)
         {
+            string output = Path.Combine(folder, "out");
+            Directory.CreateDirectory(output);
             Preferences.DefaultOutputDirectory = output;
             Preferences.BatchMode.UseScaleByDefault = useScale;
             Preferences.BatchMode.PreserveFileNameByDefault = preserveFileName;
@@ -23,6 +28,7 @@ namespace Bradadex.PiXpert.Tests
             Preferences.BatchMode.DefaultImageFormat = PreferencesImageFormat.Png;
             Preferences.BatchMode.DefaultExtension = "png";
             Preferences.BatchMode.ClearListAfterBatchOperation = true;
+            return output;
         }
 
         [Fact]
@@ -31,18 +37,9 @@ namespace Bradadex.PiXpert.Tests
             string folder = NewFolder();
             string cat = Image(folder, "cat.jpg", 400, 200, Color.Red, Color.Blue, ImageFormat.Jpeg);
             string dog = Image(folder, "dog.bmp", 100, 300, Color.Red, Color.Blue, ImageFormat.Bmp);
-            string output = Path.Combine(folder, "out");
-            Directory.CreateDirectory(output);
-            SetBatchPreferences(output, false, false);
+            string output = SetBatchPreferences(folder, false, false);
 
-            using (Form host = new Form())
-            {
-                BatchModeUserControl control = ShowBatchMode(host);
-                AddFiles(control, cat, dog);
-                Click(control, "CreateButtonClick");
-
-                Assert.Empty(Field<ListBox>(control, "_fileListListBox").Items);
-            }
+            Assert.Equal(0, CreateImages(null, cat, dog));
 
             Assert.Equal(new[] { "sm_cat_1.png", "sm_dog_1.png" },
                 Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(n => n));
@@ -60,15 +57,9 @@ namespace Bradadex.PiXpert.Tests
         {
             string folder = NewFolder();
             string cat = Image(folder, "cat.bmp", 400, 200, Color.Red, Color.Blue, ImageFormat.Bmp);
-            string output = Path.Combine(folder, "out");
-            Directory.CreateDirectory(output);
-            SetBatchPreferences(output, true, true);
+            string output = SetBatchPreferences(folder, true, true);
 
-            using (Form host = new Form())
-            {
-                AddFiles(ShowBatchMode(host), cat);
-                Click(host.Controls[0], "CreateButtonClick");
-            }
+            CreateImages(null, cat);
 
             using (Image catOut = System.Drawing.Image.FromFile(Path.Combine(output, "cat.bmp")))
             {
@@ -82,18 +73,13 @@ namespace Bradadex.PiXpert.Tests
         {
             string folder = NewFolder();
             string cat = Image(folder, "cat.png", 400, 200, Color.Red, Color.Blue, ImageFormat.Png);
-            string output = Path.Combine(folder, "out");
-            Directory.CreateDirectory(output);
-            SetBatchPreferences(output, false, false);
+            string output = SetBatchPreferences(folder, false, false);
 
-            using (Form host = new Form())
+            CreateImages(control =>
             {
-                BatchModeUserControl control = ShowBatchMode(host);
-                AddFiles(control, cat);
                 Field<ListBox>(control, "_fileListListBox").SelectedIndex = 0;
                 Click(control, "RotateRightButtonClick");
-                Click(control, "CreateButtonClick");
-            }
+            }, cat);
 
             using (Bitmap catOut = new Bitmap(Path.Combine(output, "sm_cat_1.png")))
             {

@@ -60,27 +60,32 @@ namespace Bradadex.PiXpert.Tests
         }
 
         /// <summary>
-        /// Adds files to a batch as the Add button does after its file dialog: AddFiles runs in a
-        /// ProgressForm with the paths in its Tag.
+        /// Runs a batch as a user does: the batch control, set up from the current preferences, on
+        /// a shown window; the files added as the Add button adds them after its dialog (AddFiles
+        /// in a ProgressForm with the paths in its Tag); then Create Images. Returns how many items
+        /// the list keeps.
         /// </summary>
-        public static void AddFiles(BatchModeUserControl control, params string[] paths)
+        public static int CreateImages(Action<BatchModeUserControl> beforeCreate, params string[] paths)
         {
-            MethodInfo addFiles = typeof(BatchModeUserControl).GetMethod("AddFiles", BindingFlags.NonPublic | BindingFlags.Instance);
-            ProgressForm progressForm = new ProgressForm(
-                (ProgressForm.BeginProcessing)Delegate.CreateDelegate(typeof(ProgressForm.BeginProcessing), control, addFiles));
-            progressForm.Tag = new List<string>(paths);
-            progressForm.ShowDialog(control);
-        }
+            using (Form host = new Form())
+            {
+                BatchModeUserControl control = new BatchModeUserControl();
+                host.Controls.Add(control);
+                host.Show();
 
-        /// <summary>
-        /// A batch control on a shown window, set up from the current preferences.
-        /// </summary>
-        public static BatchModeUserControl ShowBatchMode(Form host)
-        {
-            BatchModeUserControl control = new BatchModeUserControl();
-            host.Controls.Add(control);
-            host.Show();
-            return control;
+                MethodInfo addFiles = typeof(BatchModeUserControl).GetMethod("AddFiles", BindingFlags.NonPublic | BindingFlags.Instance);
+                ProgressForm progressForm = new ProgressForm(
+                    (ProgressForm.BeginProcessing)Delegate.CreateDelegate(typeof(ProgressForm.BeginProcessing), control, addFiles));
+                progressForm.Tag = new List<string>(paths);
+                progressForm.ShowDialog(control);
+
+                if (beforeCreate != null)
+                {
+                    beforeCreate(control);
+                }
+                Click(control, "CreateButtonClick");
+                return Field<ListBox>(control, "_fileListListBox").Items.Count;
+            }
         }
 
         public static bool IsRed(Color c)

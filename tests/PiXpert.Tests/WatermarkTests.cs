@@ -29,11 +29,7 @@ namespace Bradadex.PiXpert.Tests
             Preferences.BatchMode.UseScaleByDefault = true;
             Preferences.BatchMode.DefaultScale = 100;
             Preferences.BatchMode.PreserveFileNameByDefault = true;
-            using (Form host = new Form())
-            {
-                AddFiles(ShowBatchMode(host), white);
-                Click(host.Controls[0], "CreateButtonClick");
-            }
+            CreateImages(null, white);
             using (Bitmap written = new Bitmap(Path.Combine(output, "white.png")))
             {
                 Assert.True(CountOtherThan(written, Color.White) > 100);
