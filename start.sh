@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Builds PiXpert and starts it under Mono on the X display named by DISPLAY, with the licence
 # server stand-in listening where its App.config points activation; the stand-in stops with it.
+# stubs/Browser comes first on PATH, so the reminder's purchase link reaches the browser stand-in.
 set -eu
 cd "$(dirname "$0")"
 : "${DISPLAY:?set DISPLAY to the X display PiXpert should open on}"
@@ -12,4 +13,4 @@ port=$(sed -n 's|.*<value>http://localhost:\([0-9]*\)/.*|\1|p' 002_BradadexPiXpe
 mono stubs/LicenseServer/bin/Debug/net48/LicenseServer.exe "$port" &
 trap 'kill $!' EXIT
 
-mono 002_BradadexPiXpert/src/bin/Debug/net48/PiXpert.exe
+PATH="$PWD/stubs/Browser:$PATH" mono 002_BradadexPiXpert/src/bin/Debug/net48/PiXpert.exe
