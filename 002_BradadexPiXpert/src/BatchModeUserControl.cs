@@ -304,6 +304,7 @@ namespace Bradadex.PiXpert
                         item.Settings = new ImageSettings();
                         item.Settings.OriginalSize = image.Size;
                         item.Settings.Size = image.Size;
+                        image.Dispose();
                         ApplyBatchSettings(item.Settings);
                     }
                     catch(ArgumentException ex)
@@ -390,11 +391,13 @@ namespace Bradadex.PiXpert
                 progressForm.StatusText = string.Format(
                     "Processing {0}", Path.GetFileName(item.SourcePath));
 
-                System.Drawing.Bitmap image =
+                System.Drawing.Bitmap source =
                     new System.Drawing.Bitmap(item.SourcePath);
                 // The resize happens before RotateFlip, so Settings.Size is in the source
                 // orientation. This is why ApplyBatchSettings swaps the bounds for 90 and 270.
-                image = new System.Drawing.Bitmap(image, item.Settings.Size);
+                // The source is released at once, and the copy on every way out of this item.
+                System.Drawing.Bitmap image = new System.Drawing.Bitmap(source, item.Settings.Size);
+                source.Dispose();
                 if (item.Settings.GetRotateFlip() != System.Drawing.RotateFlipType.RotateNoneFlipNone)
                 {
                     image.RotateFlip(item.Settings.GetRotateFlip());
@@ -425,12 +428,15 @@ namespace Bradadex.PiXpert
                     format = SelectedFormat;
                 }
                 // Writing onto the source would overwrite the original, so such an item is skipped
-                // with a message.
-                if (item.SourcePath == path)
+                // with a message. Full paths are compared, so a folder typed another way still
+                // matches, and on Windows, whose file names ignore case, regardless of case.
+                if (string.Equals(Path.GetFullPath(item.SourcePath), Path.GetFullPath(path),
+                    Path.DirectorySeparatorChar == '\\' ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal))
                 {
                     MessageBox.Show(this, string.Format(
                         "Source path and destination path are the same for\n" +
                         "{0}\nUnable to process.", path));
+                    image.Dispose();
                     continue;
                 }
 
@@ -446,10 +452,12 @@ namespace Bradadex.PiXpert
                         MessageBoxButtons.YesNoCancel);
                     if (result == DialogResult.No)
                     {
+                        image.Dispose();
                         continue;
                     }
                     else if (result == DialogResult.Cancel)
                     {
+                        image.Dispose();
                         return;
                     }
                     else
@@ -467,10 +475,12 @@ namespace Bradadex.PiXpert
                         "Overwrite Warning", MessageBoxButtons.YesNoCancel);
                     if (result == DialogResult.No)
                     {
+                        image.Dispose();
                         continue;
                     }
                     else if (result == DialogResult.Cancel)
                     {
+                        image.Dispose();
                         return;
                     }
                 }
@@ -478,6 +488,7 @@ namespace Bradadex.PiXpert
                 // every written file carries it while the source file is left as it was.
                 License.AddWaterMark(image);
                 image.Save(path, format);
+                image.Dispose();
                 progressForm.ProgressPosition += 1;
                 // Cancel is checked after each save, so the current file always finishes before
                 // the batch stops.
@@ -762,6 +773,7 @@ namespace Bradadex.PiXpert
                     System.Drawing.Bitmap im = 
                         new System.Drawing.Bitmap(item.SourcePath);
                     _imagePreviewUserControl.ShowImage(im, item.Settings);
+                    im.Dispose();
                     // Setting Checked fires the flip handlers, which only write these same values
                     // back to the item.
                     _flipHorizontalCheckBox.Checked = item.Settings.FlipX;

@@ -89,5 +89,23 @@ namespace Bradadex.PiXpert.Tests
                 Assert.True(IsBlue(catOut.GetPixel(25, 70)));
             }
         }
+
+        [Fact]
+        public void PreservedNamesIntoTheSourceFolderTypedAnotherWayLeaveTheOriginal()
+        {
+            string folder = NewFolder();
+            string cat = Image(folder, "cat.bmp", 400, 200, Color.Red, Color.Blue, ImageFormat.Bmp);
+            SetBatchPreferences(folder, true, true);
+
+            using (AnswerMessageBoxes(DialogResult.Yes))
+            {
+                CreateImages(control => Field<TextBox>(control, "_outputDirectoryTextBox").Text = folder + "//", cat);
+            }
+
+            using (Image original = System.Drawing.Image.FromFile(cat))
+            {
+                Assert.Equal(new Size(400, 200), original.Size);
+            }
+        }
     }
 }

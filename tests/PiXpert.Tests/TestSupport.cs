@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -86,6 +87,28 @@ namespace Bradadex.PiXpert.Tests
                 Click(control, "CreateButtonClick");
                 return Field<ListBox>(control, "_fileListListBox").Items.Count;
             }
+        }
+
+        /// <summary>
+        /// Answers each message box that opens while the returned timer runs, as a click on the
+        /// button for answer would.
+        /// </summary>
+        public static Timer AnswerMessageBoxes(DialogResult answer)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        form.DialogResult = answer;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         public static bool IsRed(Color c)
