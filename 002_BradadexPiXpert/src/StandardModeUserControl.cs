@@ -89,6 +89,7 @@ namespace Bradadex.PiXpert {
                     Preferences.Save();
                 }
             }
+            dialog.Dispose();
         }
 
         private void SaveButtonClick(object sender, EventArgs e) {
@@ -138,13 +139,16 @@ namespace Bradadex.PiXpert {
                         break;
                 }
 
-                // _imageSourcePath holds the full path from LoadPreview. Returning here leaves the
+                // _imageSourcePath holds the full path from LoadPreview. On Windows, whose file
+                // names ignore case, the two match regardless of case. Returning here leaves the
                 // source file untouched and skips the directory preference update.
-                if (dialog.FileName == _imageSourcePath) {
+                if (string.Equals(dialog.FileName, _imageSourcePath,
+                    Path.DirectorySeparatorChar == '\\' ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal)) {
                     MessageBox.Show(this,
                         "Source and destination file cannot be " +
                         "the same.");
 
+                    dialog.Dispose();
                     return;
                 }
 
@@ -161,6 +165,7 @@ namespace Bradadex.PiXpert {
                     Preferences.Save();
                 }
             }
+            dialog.Dispose();
         }
 
         /// <summary>
@@ -183,6 +188,10 @@ namespace Bradadex.PiXpert {
                     _imageSettingsEditor.Enabled = true;
                     _saveButton.Enabled = true;
 
+                    // The previous image is released, so its file and memory are not held.
+                    if (_image != null) {
+                        _image.Dispose();
+                    }
                     _image = new Bitmap(_sourceTextBox.Text);
 
                     _imageSourcePath = 
@@ -225,6 +234,9 @@ namespace Bradadex.PiXpert {
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
                 components.Dispose();
+            }
+            if (disposing && (_image != null)) {
+                _image.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -62,5 +62,24 @@ namespace Bradadex.PiXpert.Tests
             Assert.False(Field<Button>(control, "_saveButton").Enabled);
             Assert.False(Field<ImageSettingsEditor>(control, "_imageSettingsEditor").Enabled);
         }
+
+        [Fact]
+        public void LoadedImageIsReleasedWhenAnotherLoadsAndWhenTheControlCloses()
+        {
+            string folder = NewFolder();
+            string first = Image(folder, "first.png", 20, 20, Color.Red, Color.Blue, ImageFormat.Png);
+            string second = Image(folder, "second.png", 30, 20, Color.Red, Color.Blue, ImageFormat.Png);
+            StandardModeUserControl control = LoadStandardMode(first);
+            Bitmap firstImage = Field<Bitmap>(control, "_image");
+
+            Field<TextBox>(control, "_sourceTextBox").Text = second;
+            Bitmap secondImage = Field<Bitmap>(control, "_image");
+            // A released bitmap has no size to read.
+            Assert.Throws<System.ArgumentException>(() => firstImage.Width);
+            Assert.Equal(30, secondImage.Width);
+
+            control.Dispose();
+            Assert.Throws<System.ArgumentException>(() => secondImage.Width);
+        }
     }
 }
