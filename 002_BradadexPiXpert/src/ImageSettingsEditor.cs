@@ -215,8 +215,10 @@ namespace Bradadex.PiXpert
             {
                 _settings.Size = AdjustScale(_settings.OriginalSize, _scaleTrackBar.Value);
                 _scaleTextBox.Text = String.Format("{0}%", _scaleTrackBar.Value);
-                _xTextBox.Text = _settings.Size.Width.ToString();
-                _yTextBox.Text = _settings.Size.Height.ToString();
+                // When turned, the width box shows the stored height and the height box the width.
+                bool turned = _settings.Rotation == 90 || _settings.Rotation == 270;
+                _xTextBox.Text = (turned ? _settings.Size.Height : _settings.Size.Width).ToString();
+                _yTextBox.Text = (turned ? _settings.Size.Width : _settings.Size.Height).ToString();
                 OnSettingsChanged(new EventArgs());
             }
         }
@@ -245,8 +247,10 @@ namespace Bradadex.PiXpert
                 Int32.TryParse(_xTextBox.Text, out val))
             {
                 // Skips the update when the value is unchanged, so no extra change event is
-                // raised.
-                if (val != _settings.Size.Width) ProcessNewXValue();
+                // raised. When turned, the box shows the stored height.
+                int shown = _settings.Rotation == 90 || _settings.Rotation == 270 ?
+                    _settings.Size.Height : _settings.Size.Width;
+                if (val != shown) ProcessNewXValue();
             }
         }
 
@@ -271,7 +275,8 @@ namespace Bradadex.PiXpert
                 }
                 else
                 {
-                    _xTextBox.Text = _settings.Size.Width.ToString();
+                    _xTextBox.Text = (_settings.Rotation == 90 || _settings.Rotation == 270 ?
+                        _settings.Size.Height : _settings.Size.Width).ToString();
                 }
             }
         }
@@ -319,7 +324,10 @@ namespace Bradadex.PiXpert
             if (_settings != null &&
                 Int32.TryParse(_yTextBox.Text, out val))
             {
-                if (val != _settings.Size.Height) ProcessNewYValue();
+                // When turned, the box shows the stored width.
+                int shown = _settings.Rotation == 90 || _settings.Rotation == 270 ?
+                    _settings.Size.Width : _settings.Size.Height;
+                if (val != shown) ProcessNewYValue();
             }
         }
 
@@ -344,7 +352,8 @@ namespace Bradadex.PiXpert
                 }
                 else
                 {
-                    _yTextBox.Text = _settings.Size.Height.ToString();
+                    _yTextBox.Text = (_settings.Rotation == 90 || _settings.Rotation == 270 ?
+                        _settings.Size.Width : _settings.Size.Height).ToString();
                 }
             }
         }
@@ -401,8 +410,9 @@ namespace Bradadex.PiXpert
             {
                 _scaleTrackBar.Value = scale;
                 _settings.Size = AdjustScale(_settings.OriginalSize, scale);
-                _xTextBox.Text = _settings.Size.Width.ToString();
-                _yTextBox.Text = _settings.Size.Height.ToString();
+                bool turned = _settings.Rotation == 90 || _settings.Rotation == 270;
+                _xTextBox.Text = (turned ? _settings.Size.Height : _settings.Size.Width).ToString();
+                _yTextBox.Text = (turned ? _settings.Size.Width : _settings.Size.Height).ToString();
                 OnSettingsChanged(new EventArgs());
             }
             else

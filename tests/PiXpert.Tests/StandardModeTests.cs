@@ -81,5 +81,29 @@ namespace Bradadex.PiXpert.Tests
             control.Dispose();
             Assert.Throws<System.ArgumentException>(() => secondImage.Width);
         }
+
+        [Fact]
+        public void TurnedImageRescaledShowsTheTurnedSizeInTheBoxesAndKeepsItInDimensionsMode()
+        {
+            Preferences.StandardMode.UsePercentageByDefault = true;
+            Preferences.StandardMode.DefaultPercentage = 100;
+            Preferences.StandardMode.PreserveAspectRatio = true;
+            StandardModeUserControl control = LoadStandardMode(Image(NewFolder(), "wide.png", 200, 100, Color.Red, Color.Blue, ImageFormat.Png));
+            ImageSettingsEditor editor = Field<ImageSettingsEditor>(control, "_imageSettingsEditor");
+            TextBox width = Field<TextBox>(editor, "_xTextBox");
+            TextBox height = Field<TextBox>(editor, "_yTextBox");
+            Click(editor, "RotateRightButtonClick");
+
+            Field<TrackBar>(editor, "_scaleTrackBar").Value = 50;
+            Click(editor, "ScaleTrackBarScroll");
+            Assert.Equal(new[] { "50", "100" }, new[] { width.Text, height.Text });
+
+            Field<TextBox>(editor, "_scaleTextBox").Text = "40%";
+            Click(editor, "ScaleTextBoxLeave");
+            Assert.Equal(new[] { "40", "80" }, new[] { width.Text, height.Text });
+
+            Field<RadioButton>(editor, "_dimensionsRadioButton").Checked = true;
+            Assert.Equal(new Size(40, 80), Field<ImagePreviewUserControl>(control, "_imagePreviewUserControl").PreviewImage.Size);
+        }
     }
 }
