@@ -240,6 +240,7 @@ namespace Bradadex.PiXpert
                 progressForm.StatusText = "Initializing...";
                 progressForm.Text = "Opening Files";
                 progressForm.ShowDialog(this);
+                progressForm.Dispose();
                 // The folder of the first chosen file is remembered even when loading was
                 // cancelled part way.
                 if (Preferences.RememberSourceDirectory && files.Count > 0)
@@ -249,6 +250,7 @@ namespace Bradadex.PiXpert
                     Preferences.Save();
                 }
             }
+            dlg.Dispose();
             EnableControls();
         }
 
@@ -353,6 +355,7 @@ namespace Bradadex.PiXpert
                     Preferences.Save();
                 }
             }
+            dlg.Dispose();
         }
 
         private void CreateButtonClick(object sender, EventArgs e)
@@ -372,6 +375,7 @@ namespace Bradadex.PiXpert
                 prg.Text = "Creating Images";
                 prg.StatusText = "Initializing";
                 prg.ShowDialog(this);
+                prg.Dispose();
                 // The list is cleared once the dialog closes, whether the batch ran to the end or
                 // was cancelled.
                 if (Preferences.BatchMode.ClearListAfterBatchOperation)

@@ -40,6 +40,7 @@ namespace Bradadex.PiXpert {
         private void PreferencesMenuItemClick(object sender, EventArgs e) {
             PreferencesForm preferencesForm = new PreferencesForm();
             preferencesForm.ShowDialog(this);
+            preferencesForm.Dispose();
         }
 
         protected override void Dispose(bool disposing) {

@@ -176,6 +176,7 @@ namespace Bradadex.PiXpert
             // If an item was selected, update the control's value
             if (dialog.ShowDialog(this) == DialogResult.OK)
                 _sourceDirectoryTextBox.Text = dialog.SelectedPath;
+            dialog.Dispose();
         }
 
         private void OutputDirectoryBrowseButtonClick(object sender, EventArgs e)
@@ -187,6 +188,7 @@ namespace Bradadex.PiXpert
             // If an item was selected, update the control's value
             if (dialog.ShowDialog(this) == DialogResult.OK)
                 _outputDirectoryTextBox.Text = dialog.SelectedPath;
+            dialog.Dispose();
         }
 
         /// <summary>
