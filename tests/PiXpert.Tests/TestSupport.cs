@@ -91,7 +91,7 @@ namespace Bradadex.PiXpert.Tests
 
         /// <summary>
         /// Answers each message box that opens while the returned timer runs, as a click on the
-        /// button for answer would.
+        /// button for answer would. Under Mono a message box is a form named MessageBoxForm.
         /// </summary>
         public static Timer AnswerMessageBoxes(DialogResult answer)
         {
