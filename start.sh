@@ -6,11 +6,11 @@ set -eu
 cd "$(dirname "$0")"
 : "${DISPLAY:?set DISPLAY to the X display PiXpert should open on}"
 
-dotnet build 002_BradadexPiXpert/src/PiXpert.csproj
+dotnet build Bradadex.PiXpert/PiXpert.csproj
 dotnet build stubs/LicenseServer/LicenseServer.csproj
 
-port=$(sed -n 's|.*<value>http://localhost:\([0-9]*\)/.*|\1|p' 002_BradadexPiXpert/src/App.config)
+port=$(sed -n 's|.*<value>http://localhost:\([0-9]*\)/.*|\1|p' Bradadex.PiXpert/App.config)
 mono stubs/LicenseServer/bin/Debug/net48/LicenseServer.exe "$port" &
 trap 'kill $!' EXIT
 
-PATH="$PWD/stubs/Browser:$PATH" mono 002_BradadexPiXpert/src/bin/Debug/net48/PiXpert.exe
+PATH="$PWD/stubs/Browser:$PATH" mono Bradadex.PiXpert/bin/Debug/net48/PiXpert.exe

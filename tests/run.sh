@@ -9,7 +9,7 @@ trap 'kill $pids 2>/dev/null' EXIT
 
 dotnet build PiXpert.sln
 
-port=$(sed -n 's|.*<value>http://localhost:\([0-9]*\)/.*|\1|p' 002_BradadexPiXpert/src/App.config)
+port=$(sed -n 's|.*<value>http://localhost:\([0-9]*\)/.*|\1|p' Bradadex.PiXpert/App.config)
 mono stubs/LicenseServer/bin/Debug/net48/LicenseServer.exe "$port" &
 pids="$pids $!"
 for _ in $(seq 50); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
