@@ -320,11 +320,11 @@ namespace Bradadex.PiXpert
                 _maxHeightLabel.ForeColor = Color.Black;
 
             // Integer values have validated
-            int batchScaleWidth = 0;
+            int batchScale = 0;
             // Accepts 1 to 100 with or without "%". For example, "75%" gives 75, while "0" and
             // "101" are rejected. The Scale radio button is coloured because this box has no label
             // of its own.
-            if (!(int.TryParse(_batchModeScaleTextBox.Text.Replace("%",""), out batchScaleWidth) && (batchScaleWidth > 0 && batchScaleWidth < 101)))
+            if (!(int.TryParse(_batchModeScaleTextBox.Text.Replace("%",""), out batchScale) && (batchScale > 0 && batchScale < 101)))
             {
                 _scaleRadioButton.ForeColor = Color.Red;
                 validFormat = false;
@@ -369,7 +369,7 @@ namespace Bradadex.PiXpert
             Preferences.BatchMode.UseScaleByDefault = !_maxRadioButton.Checked;
             Preferences.BatchMode.UseScaleByDefault = _scaleRadioButton.Checked;
             Preferences.BatchMode.PreserveFileNameByDefault = _preserveFileNameCheckBox.Checked;
-            Preferences.BatchMode.DefaultScale = batchScaleWidth;
+            Preferences.BatchMode.DefaultScale = batchScale;
             Preferences.BatchMode.DefaultMaxWidth = batchMaxWidth;
             Preferences.BatchMode.DefaultMaxHeight = batchMaxHeight;
             Preferences.BatchMode.DefaultPrefix = _prefixTextBox.Text;

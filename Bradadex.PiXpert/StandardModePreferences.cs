@@ -124,9 +124,9 @@ namespace Bradadex.PiXpert
             usePercentageByDefaultNode.InnerText = _usePercentageByDefault.ToString();
             standardModeNode.AppendChild(usePercentageByDefaultNode);
 
-            XmlNode preserveAspectRationNode = doc.CreateNode(XmlNodeType.Element, _preserveAspectRatioNodeName, null);
-            preserveAspectRationNode.InnerText = _preserveAspectRatio.ToString();
-            standardModeNode.AppendChild(preserveAspectRationNode);
+            XmlNode preserveAspectRatioNode = doc.CreateNode(XmlNodeType.Element, _preserveAspectRatioNodeName, null);
+            preserveAspectRatioNode.InnerText = _preserveAspectRatio.ToString();
+            standardModeNode.AppendChild(preserveAspectRatioNode);
 
             return standardModeNode;
         }
