@@ -217,14 +217,13 @@ namespace Bradadex.PiXpert
                 XmlNode defaultImageFormat = node.SelectSingleNode(_defaultImageFormatNodeName);
                 if (defaultImageFormat != null)
                 {
-                    object obj;
                     try
                     {
                         // Enum.Parse is case-sensitive here and also accepts numeric text, so "5"
                         // loads even when no member has that value; names in other cases throw and
                         // are reported.
-                        obj = Enum.Parse(typeof(PreferencesImageFormat), defaultImageFormat.InnerText);
-                        _defaultImageFormat = (PreferencesImageFormat)obj;
+                        _defaultImageFormat = (PreferencesImageFormat)Enum.Parse(typeof(PreferencesImageFormat),
+                            defaultImageFormat.InnerText);
                     }
                     catch
                     {

@@ -644,13 +644,13 @@ namespace Bradadex.PiXpert
                         width = _maxHeight;
                         height = (int)Math.Round(settings.OriginalSize.Height 
                             * ((double)width
-                            / (double)settings.OriginalSize.Width));
+                            / settings.OriginalSize.Width));
                         if (height > _maxWidth)
                         {
                             height = _maxWidth;
                             width = (int)Math.Round(settings.OriginalSize.Width 
                                 * ((double)height
-                                / (double)settings.OriginalSize.Height));
+                                / settings.OriginalSize.Height));
                         }
                     }
                 }
@@ -663,14 +663,14 @@ namespace Bradadex.PiXpert
                         width = _maxWidth;
                         height = (int)Math.Round(settings.OriginalSize.Height
                             * ((double)width
-                            / (double)settings.OriginalSize.Width));
+                            / settings.OriginalSize.Width));
                         if (height > _maxHeight)
                         {
                             height = _maxHeight;
                             width = (int)Math.Round(
                                 settings.OriginalSize.Width 
                                 * ((double)height
-                                / (double)settings.OriginalSize.Height));
+                                / settings.OriginalSize.Height));
                         }
                     }
                 }

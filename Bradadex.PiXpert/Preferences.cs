@@ -118,7 +118,7 @@ namespace Bradadex.PiXpert
             showActivationReminder.InnerText = _showActivationReminder.ToString();
             root.AppendChild(showActivationReminder);
 
-            // Standad mode
+            // Standard mode
             root.AppendChild(_standardModePreferences.ToXml(doc));
 
             // Batch mode
@@ -143,13 +143,11 @@ namespace Bradadex.PiXpert
                 XmlAttribute defaultView = node.Attributes[_defaultViewAttributeName];
                 if (defaultView != null)
                 {
-                    object obj;
                     try
                     {
                         // Enum.Parse throws on unknown names, and the catch turns that into an
                         // error entry, leaving the view unchanged.
-                        obj = Enum.Parse(typeof(View), defaultView.Value);
-                        _defaultView = (View)obj;
+                        _defaultView = (View)Enum.Parse(typeof(View), defaultView.Value);
                     }
                     catch
                     {
@@ -260,8 +258,7 @@ namespace Bradadex.PiXpert
             Assembly assembly = Assembly.GetExecutingAssembly();
             // The file lives in the folder of the executing assembly, not in a per-user folder, so
             // every user of that install shares the same settings.
-            string path = Path.Combine(Path.GetDirectoryName(assembly.Location), _preferencesFileName);
-            return path;
+            return Path.Combine(Path.GetDirectoryName(assembly.Location), _preferencesFileName);
         }
         
         #endregion
